@@ -40,11 +40,11 @@ public static class Program
             {
                 return Press(gm.Gm_InLevel, () => gm.EnableLevel(n - 1));
             }
-            foreach (Transform row in gm.Rows)
+            for (int row = 0; words[0] == "slot" && row < gm.Rows.Length; row++)
             {
-                for (int i = 0; words[0] == "slot" && i < row.childCount; i++)
+                for (int i = 0; i < gm.Rows[row].childCount; i++)
                 {
-                    TextBtn slot = row.GetChild(i).GetComponent<TextBtn>();
+                    TextBtn slot = gm.Rows[row].GetChild(i).GetComponent<TextBtn>();
                     if (slot.Id == n - 1)
                     {
                         return Press(slot.gameObject, slot.Btn_Click);
@@ -76,7 +76,8 @@ public static class Program
     /// <summary>
     /// One line for each shown object that shows a text or a picture, or holds one that does:
     /// its name, what it shows, and the command that clicks it. Slots show as Id[letter] and keys
-    /// as number:letter on their row's line. A shown Cover hides what comes before it.
+    /// as number:letter on their row's line, words apart. A shown Cover hides what comes before
+    /// it.
     /// </summary>
     public static string Show(Transform t, string indent)
     {
@@ -91,6 +92,7 @@ public static class Program
             }
         }
         string below = "";
+        float next = 0f;
         for (int i = 0; i < t.childCount; i++)
         {
             Transform child = t.GetChild(i);
@@ -101,7 +103,9 @@ public static class Program
             }
             if (slot != null)
             {
-                line += " " + (slot.Id + 1) + "[" + (slot._text.text == "" ? "_" : slot._text.text) + "]";
+                // A word's slots stand 105 apart; a wider gap starts the next word.
+                line += (child.localPosition.x < next ? "   " : " ") + (slot.Id + 1) + "[" + (slot._text.text == "" ? "_" : slot._text.text) + "]";
+                next = child.localPosition.x - 105;
             }
             else if (child.GetComponent<Get_Btn>() != null)
             {

@@ -224,6 +224,7 @@ public class JobTests : Game
         Type("SUN");
         Click(gm.GoToNextLevelBtn);
 
+        // Setting the path again drops what was read, as a new run of the program would.
         PlayerPrefs.path = PlayerPrefs.path;
         Start();
         Assert.Equal("10", gm.TxtShowOdlar.text);
