@@ -2,13 +2,13 @@
 // the game calls. Nothing is drawn; a host program reads what they hold.
 namespace UnityEngine.UI
 {
-    public class Text : Behaviour
+    public class Text : Component
     {
         public string text = "";
         public Color color = Color.black;
     }
 
-    public class Image : Behaviour
+    public class Image : Component
     {
         public Sprite sprite;
         public Color color = Color.white;

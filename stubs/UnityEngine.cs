@@ -216,11 +216,7 @@ namespace UnityEngine
         }
     }
 
-    public class Behaviour : Component
-    {
-    }
-
-    public class MonoBehaviour : Behaviour
+    public class MonoBehaviour : Component
     {
         /// <summary>
         /// Runs the routine at once up to its first yield; the player loop resumes it.
@@ -286,7 +282,7 @@ namespace UnityEngine
     {
     }
 
-    public class Animator : Behaviour
+    public class Animator : Component
     {
         public string state;
 
@@ -303,7 +299,7 @@ namespace UnityEngine
     /// <summary>
     /// There is no sound device here, so a clip is not heard.
     /// </summary>
-    public class AudioSource : Behaviour
+    public class AudioSource : Component
     {
         public void PlayOneShot(AudioClip clip)
         {
