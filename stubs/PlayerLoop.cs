@@ -47,11 +47,11 @@ namespace UnityEngine
         {
             time += 1f / 60f;
             var behaviours = new List<MonoBehaviour>();
-            foreach (GameObject gm in GameObject.all.ToArray())
+            foreach (GameObject gm in GameObject.all)
             {
                 foreach (Component component in gm.components)
                 {
-                    if (component is MonoBehaviour behaviour && gm.activeInHierarchy)
+                    if (gm.activeInHierarchy && component is MonoBehaviour behaviour)
                     {
                         behaviours.Add(behaviour);
                     }
