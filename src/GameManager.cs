@@ -83,6 +83,8 @@ public class GameManager : MonoBehaviour
 
     int Move_Help;
 
+    Vector3 RowsManager_Pos;
+    Vector3 RowsManager_Help_Pos;
     
     char Get;
 
@@ -147,6 +149,8 @@ public class GameManager : MonoBehaviour
 
 
         _Manage_Menu = FindObjectOfType<Manage_Menu>();
+        RowsManager_Pos = RowsManager.localPosition;
+        RowsManager_Help_Pos = RowsManager_Help.localPosition;
         Level = PlayerPrefs.GetInt("Level");
         GetState(GameState.InMenu);
 
@@ -224,7 +228,10 @@ public class GameManager : MonoBehaviour
                 
                
                 // Ready reuses these counters from the previous level. They must be zero before
-                // the layout runs, or the slots start at leftover offsets and indices.
+                // the layout runs, or the slots start at leftover offsets and indices. The row
+                // blocks go back to where the scene placed them, so a raise is never added twice.
+                RowsManager.localPosition = RowsManager_Pos;
+                RowsManager_Help.localPosition = RowsManager_Help_Pos;
                 Move = 0;
                 NumCheck = 0;
                 counter = 0;
@@ -324,9 +331,9 @@ public class GameManager : MonoBehaviour
 
 
 
-                // The whole block is raised when the words spill onto a second or third row: +20
-                // for two rows and +50 for three. A single row keeps its position, and nothing
-                // handles a fourth row.
+                // The whole block is raised from its start position when the words spill onto a
+                // second or third row: +20 for two rows and +50 for three. A single row keeps the
+                // start position, and nothing handles a fourth row.
                 if (RowsCounter == 1)
                 {
                     RowsManager.localPosition = new Vector3((RowsManager.localPosition.x), (RowsManager.localPosition.y + 20), (RowsManager.localPosition.z));
@@ -502,8 +509,8 @@ public class GameManager : MonoBehaviour
     /// </summary>
     public void GetChar(char Get, GameObject gm)
     {
-        // When all slots are already full, nothing is placed. The answer is still checked again
-        // below.
+        // When all slots are already full, nothing is placed and the answer is not checked again,
+        // so a key pressed while the fail or win animation runs does nothing.
         if (NumCheck < GetAnswer.Length)
         {
             for (int i = 0; i < GetAnswer.Length; i++)
@@ -520,6 +527,10 @@ public class GameManager : MonoBehaviour
             }
             NumCheck++;
 
+        }
+        else
+        {
+            return;
         }
 
         // Every position whose answer letter equals the typed letter is flagged, not just the slot
@@ -543,8 +554,8 @@ public class GameManager : MonoBehaviour
     }
 
     /// <summary>
-    /// This empties one slot and shows its button again. NumCheck is decremented without a check,
-    /// so calling this on an already empty slot lowers the count anyway.
+    /// This empties one slot and shows its button again. NumCheck is decremented only when the slot
+    /// held a typed letter, so emptying an already empty slot leaves the count as it is.
     /// </summary>
     public void CleanChar(int GetId)
     {
@@ -552,13 +563,13 @@ public class GameManager : MonoBehaviour
         if (EnterBtns[GetId] != null)
         {
             EnterBtns[GetId].SetActive(true);
+            NumCheck--;
         }
 
         EnterBtns[GetId] = null;
 
         GetHelpBool[GetId] = false;
 
-        NumCheck--;
 
     }
 
@@ -1150,8 +1161,8 @@ public class GameManager : MonoBehaviour
             Panel_Fail.SetActive(false);
             AllText[i].GetComponent<TextBtn>()._text.text = "";
             AllText[i].GetComponent<TextBtn>().Img.SetActive(false);
-            // Every slot was full when the check ran, so clearing all of them brings NumCheck back
-            // to 0 and shows all the used buttons again.
+            // Clearing every slot brings NumCheck back to 0, even when the player emptied one
+            // while they flashed, and shows all the used buttons again.
             CleanChar(i);
             AllText[i].GetComponentInChildren<TextBtn>().Img.GetComponentInChildren<Image>().color = Color.white;
         }

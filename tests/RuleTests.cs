@@ -20,8 +20,9 @@ public class RuleTests : Game
         Assert.Equal(20f, gm.RowsManager.localPosition.y);
         Assert.Equal(20f, gm.RowsManager_Help.localPosition.y);
 
-        // FISH AND CHIPS takes three rows, raised by 50.
-        Play(2);
+        // FISH AND CHIPS takes three rows, raised by 50 from where the block started, not from
+        // where the last level left it; a single row puts it back.
+        Click(() => gm.EnableLevel(2));
         foreach (Transform[] rows in new[] { gm.Rows, gm.Rows_Help })
         {
             Assert.Equal(new[] { 4, 3, 5 }, System.Array.ConvertAll(rows, row => row.childCount));
@@ -29,6 +30,10 @@ public class RuleTests : Game
         }
         Assert.Equal(50f, gm.RowsManager.localPosition.y);
         Assert.Equal(50f, gm.RowsManager_Help.localPosition.y);
+
+        Click(() => gm.EnableLevel(0));
+        Assert.Equal(0f, gm.RowsManager.localPosition.y);
+        Assert.Equal(0f, gm.RowsManager_Help.localPosition.y);
     }
 
     [Fact]
