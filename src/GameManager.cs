@@ -403,7 +403,7 @@ public class GameManager : MonoBehaviour
                     // "Help_NumberOwn" is still 0.
                     if (PlayerPrefs.GetInt("Help_NumberOwn") == 0)
                     {
-                        GameObject game1 = Instantiate(Help_NumberOwn_Gm, transform.position, Quaternion.identity) as GameObject;
+                        GameObject game1 = Instantiate(Help_NumberOwn_Gm, transform.position, Quaternion.identity);
                         game1.transform.SetParent(Cavas_Trasform2.transform, false);
                         print("InGame");
                         
@@ -467,7 +467,7 @@ public class GameManager : MonoBehaviour
     {
         for (int i = 0; i < Answer[Get_i].Length; i++)
         {
-            GameObject gm = Instantiate(Prefab_Btn, transform.position, Quaternion.identity) as GameObject;
+            GameObject gm = Instantiate(Prefab_Btn, transform.position, Quaternion.identity);
             gm.transform.SetParent(Rows[RowsCounter], false);
             AllText[counter] = gm;
             gm.GetComponent<TextBtn>().Id = counter;
@@ -486,7 +486,7 @@ public class GameManager : MonoBehaviour
 
         for (int i = 0; i < Answer[Get_i].Length; i++)
         {
-            GameObject gm = Instantiate(Prefab_Btn, transform.position, Quaternion.identity) as GameObject;
+            GameObject gm = Instantiate(Prefab_Btn, transform.position, Quaternion.identity);
             gm.transform.SetParent(Rows_Help[RowsCounter_Help], false);
             AllText_Help[counter_Help] = gm;
             gm.GetComponent<TextBtn>().Id = counter_Help;
@@ -675,10 +675,10 @@ public class GameManager : MonoBehaviour
     {
 
         
-        GameObject Effect_Win = Instantiate(EffectWin, EffectPos_Win.transform.position, Quaternion.identity) as GameObject;
+        GameObject Effect_Win = Instantiate(EffectWin, EffectPos_Win.transform.position, Quaternion.identity);
         Effect_Win.transform.SetParent(EffectPos_Win.transform, false);
 
-        GameObject Effect_Coin = Instantiate(EffectCoin, EffectPos_Coin.transform.position, Quaternion.identity) as GameObject;
+        GameObject Effect_Coin = Instantiate(EffectCoin, EffectPos_Coin.transform.position, Quaternion.identity);
         Effect_Coin.transform.SetParent(EffectPos_Coin.transform, false);
 
         StartCoroutine(WinAnswer());

@@ -14,10 +14,10 @@ namespace UnityEngine
         /// Copies the object with all its children and components. A reference inside the copy
         /// that points at a part of the original points at the same part of the copy.
         /// </summary>
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
             var map = new Dictionary<Object, Object>();
-            GameObject copy = Copy((GameObject)original, map);
+            GameObject copy = Copy(original as GameObject, map);
             copy.name = original.name + "(Clone)";
             copy.transform.position = position;
 
@@ -34,7 +34,7 @@ namespace UnityEngine
                     }
                 }
             }
-            return copy;
+            return copy as T;
         }
 
         static GameObject Copy(GameObject original, Dictionary<Object, Object> map)
