@@ -264,7 +264,7 @@ public class GameManager : MonoBehaviour
                 }
 
 
-                int Car = 0;
+                int Counter = 0;
 
                 All_Answer = new char[NumChar];
 
@@ -274,8 +274,8 @@ public class GameManager : MonoBehaviour
                 {
                     for (int ix = 0; ix < Answer[i2].Length; ix++)
                     {
-                        All_Answer[Car] = Answer[i2][ix];
-                        Car++;
+                        All_Answer[Counter] = Answer[i2][ix];
+                        Counter++;
                     }
                 }
 
@@ -403,8 +403,8 @@ public class GameManager : MonoBehaviour
                     // "Help_NumberOwn" is still 0.
                     if (PlayerPrefs.GetInt("Help_NumberOwn") == 0)
                     {
-                        GameObject game1 = Instantiate(Help_NumberOwn_Gm, transform.position, Quaternion.identity);
-                        game1.transform.SetParent(Cavas_Trasform2.transform, false);
+                        GameObject Help_NumberOwn = Instantiate(Help_NumberOwn_Gm, transform.position, Quaternion.identity);
+                        Help_NumberOwn.transform.SetParent(Cavas_Trasform2.transform, false);
                         print("InGame");
                         
                     }
@@ -828,8 +828,7 @@ public class GameManager : MonoBehaviour
         else
         {
             // When the player cannot afford a hint, the shop is opened instead of charging.
-            var Manger3 = FindObjectOfType<Manage_Menu>();
-            Manger3.Shop_Manger();
+            FindObjectOfType<Manage_Menu>().Shop_Manger();
         }
 
 
@@ -870,8 +869,7 @@ public class GameManager : MonoBehaviour
         }
         else
         {
-            var Manger3 = FindObjectOfType<Manage_Menu>();
-            Manger3.Shop_Manger();
+            FindObjectOfType<Manage_Menu>().Shop_Manger();
 
         }
     }
@@ -899,8 +897,7 @@ public class GameManager : MonoBehaviour
             }
             else
             {
-                var Manger3 = FindObjectOfType<Manage_Menu>();
-                Manger3.Shop_Manger();
+                FindObjectOfType<Manage_Menu>().Shop_Manger();
 
             }
 
@@ -960,8 +957,7 @@ public class GameManager : MonoBehaviour
             }
             else
             {
-                var Manger4 = FindObjectOfType<Manage_Menu>();
-                Manger4.Shop_Manger();
+                FindObjectOfType<Manage_Menu>().Shop_Manger();
 
             }
 
@@ -1112,13 +1108,13 @@ public class GameManager : MonoBehaviour
     /// </summary>
     public IEnumerator MinezHelp3Coin()
     {
-        var counterMinez1 = PlayerPrefs.GetInt("Odlar");
+        var counterMinez = PlayerPrefs.GetInt("Odlar");
         if (PlayerPrefs.GetInt("Odlar") >= 40)
         {
             for (int i = 0; i < 40; i++)
             {
-                counterMinez1--;
-                TxtShowOdlar.text = (string.Empty) + counterMinez1;
+                counterMinez--;
+                TxtShowOdlar.text = (string.Empty) + counterMinez;
                 TxtShowOdlar.color = Color.red;
                 TxtShowOdlar.GetComponent<Animator>().Play("TextShowCoin");
 
