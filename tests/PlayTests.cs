@@ -3,9 +3,9 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// One test a job of the game, as a player drives it through the buttons.
+/// Each thing the player does in the game, driven through the buttons as a player would.
 /// </summary>
-public class JobTests : Game
+public class PlayTests : Game
 {
     [Fact]
     public void StartShowsTheMenuAndTheSavedCoins()
