@@ -47,13 +47,21 @@ public abstract class Game : IDisposable
     }
 
     /// <summary>
+    /// The first shown key that holds the letter.
+    /// </summary>
+    protected Get_Btn Key(char letter)
+    {
+        return Array.Find(gm.BtnsChar, key => key.activeSelf && key.GetComponent<Get_Btn>().Character == letter).GetComponent<Get_Btn>();
+    }
+
+    /// <summary>
     /// For each letter, presses the first shown key that holds it.
     /// </summary>
     protected void Type(string letters)
     {
         foreach (char letter in letters)
         {
-            Click(Array.Find(gm.BtnsChar, key => key.activeSelf && key.GetComponent<Get_Btn>().Character == letter).GetComponent<Get_Btn>().Btn_Click);
+            Click(Key(letter).Btn_Click);
         }
     }
 

@@ -88,7 +88,7 @@ public class PlayTests : Game
 
         // A slot that the player empties while the slots flash red is not counted twice.
         Type("NU");
-        System.Array.Find(gm.BtnsChar, key => key.activeSelf && key.GetComponent<Get_Btn>().Character == 'S').GetComponent<Get_Btn>().Btn_Click();
+        Key('S').Btn_Click();
         PlayerLoop.Frame();
         Click(gm.Rows[0].GetChild(0).GetComponent<TextBtn>().Btn_Click);
         Assert.Equal(0, gm.NumCheck);
